@@ -44,7 +44,6 @@ public class GameObject : Object
     public void SetActive(bool value) => active = value;
     public T GetComponent<T>() => parts.OfType<T>().FirstOrDefault();
     public static GameObject Find(string name) => Engine.all.FirstOrDefault(g => g.active && g.name == name);
-    public void Translate(float x, float y, float z) => position = new(position.x + x, position.y + y, position.z + z);
     public void Rotate(float x, float y, float z) => angle += z;
     public void Kill() { dead = true; parts.ForEach(c => c.dead = true); Engine.all.Remove(this); }
 }

@@ -47,12 +47,14 @@ public class AssController : MonoBehaviour
 
             if (touchpoint.x > 1.0f)
             {
-                transform.Translate(touchSpeed, 0, 0);
+                newPosition.x += touchSpeed;
             }
             else if (touchpoint.x < -1.0f)
             {
-                transform.Translate(-touchSpeed, 0, 0);
+                newPosition.x -= touchSpeed;
             }    
+            newPosition.x = Mathf.Clamp(newPosition.x, -xlimit, xlimit);
+            ass.MovePosition(newPosition);
         }
     }
     

@@ -7,7 +7,7 @@ public class GameManager : MonoBehaviour
     public static GameManager instance;
     private bool gameOver = false;
     private int score = 0;
-    private int HS = 0;
+    private static int HS = 0;
 
     public Text scoreText;
     public Text currentScore;

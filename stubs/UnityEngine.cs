@@ -32,7 +32,6 @@ public class GameObject : Object
     public bool active;
     public Vector3 position;
     public float angle;
-    public GameObject transform => this;
     public List<Component> parts;
     public GameObject(string name, Vector3 position, bool active, params Component[] components)
     {

@@ -3,6 +3,7 @@ global using Mathf = System.Math;
 global using Vector2 = UnityEngine.Vector3;
 using System.Collections.Generic;
 using System.Linq;
+using static System.Reflection.BindingFlags;
 namespace UnityEngine;
 
 public record struct Vector3(float x, float y, float z = 0);
@@ -19,7 +20,7 @@ public class Camera { public static Camera main = new(); public Vector3 ScreenTo
 public class Object
 {
     public bool dead;
-    public void SendMessage(string name, params object[] args) => GetType().GetMethod(name, (System.Reflection.BindingFlags)52)?.Invoke(this, args);
+    public void SendMessage(string name, params object[] args) => GetType().GetMethod(name, Instance | Public | NonPublic)?.Invoke(this, args);
     public static bool operator ==(Object a, Object b) => a is null || a.dead ? b is null || b.dead : ReferenceEquals(a, b);
     public static bool operator !=(Object a, Object b) => !(a == b);
     public static void Destroy(GameObject g, float delay = 0) => Engine.timers.Add(new(g, "Kill", 0, delay));
